@@ -32,8 +32,8 @@ public class fallingObjects : MonoBehaviour {
 		transform.localScale = scale;
 		var num = UnityEngine.Random.Range(0, 10);
 		pos = transform.position;
-		// num is an int, so num/100 is always zero and this line never moves x.
-		pos.x = transform.position.x - speed*(num/100)*Time.deltaTime;
+		// Drifts left at random, by up to 9 percent of the fall speed.
+		pos.x = transform.position.x - speed*(num/100f)*Time.deltaTime;
 		transform.position = pos;
 	} 
 }

@@ -68,6 +68,7 @@ public class timerScript : MonoBehaviour {
     	timeRemaining = startTime - Time.time;
     	// With startTime 30 and Time.time 15 this gives 15 seconds and 50 percent.
     	percent = (timeRemaining/startTime)*100;
+    	ShowTime();
     	
     
     	if(timeRemaining >= 0) {
