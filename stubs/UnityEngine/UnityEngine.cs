@@ -188,6 +188,6 @@ namespace UnityEngine {
 			levelBuilder?.Invoke(loadedLevelName);
 		}
 
-		static List<MonoBehaviour> Behaviours() => GameObject.all.ToList().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+		static List<MonoBehaviour> Behaviours() => GameObject.all.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
 	}
 }
