@@ -21,8 +21,8 @@ public class timerScript : MonoBehaviour {
 	// Use this for initialization
 	void Awake () {
 		
-		// Treated as a duration here, though resetTimer and TitleScript store an absolute end time
-		// in the same field.
+		// An end time 30 seconds into play; resetTimer and TitleScript move it to 30 seconds from
+		// their own call.
 		startTime = 30;
 		clockFGMaxWidth = clockFG.width;
 	}
@@ -66,8 +66,8 @@ public class timerScript : MonoBehaviour {
     public void DoCountDown() {
     	//store the time remaining
     	timeRemaining = startTime - Time.time;
-    	// With startTime 30 and Time.time 15 this gives 15 seconds and 50 percent.
-    	percent = (timeRemaining/startTime)*100;
+    	// Percent of the 30 seconds that the clock is set to: 15 seconds left gives 50 percent.
+    	percent = (timeRemaining/30)*100;
     	ShowTime();
     	
     

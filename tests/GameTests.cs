@@ -69,8 +69,11 @@ public class GameTests {
 
 	[Fact]
 	public void TitleClockRunsDownToWinner() {
+		Time.frameCount = 3000;
 		Program.Open("title");
-		Program.Command("wait 20");
+		Program.Command("wait 0.02");
+		Assert.Contains("texture \"rightSide\" (100, 50, 64, 64) rotated -360", GUI.drawn);
+		Program.Command("wait 19.98");
 		Assert.Equal("0:10", ((GUIText)Find("title").GetComponent(typeof(GUIText))).text);
 		Assert.Contains(GUI.drawn, d => d.StartsWith("texture \"leftSide\"") && d.Contains("rotated"));
 		Assert.Contains("texture \"blocker\" (100, 50, 64, 64)", GUI.drawn);
