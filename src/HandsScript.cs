@@ -16,24 +16,19 @@ public class HandsScript : MonoBehaviour {
 	public int healthHits = 3;
 	public bool hasLost;
 	void Start () {
-		healthHits.ToString();
 		audio.PlayOneShot(audioClips[0]);
 	}
 	void Update ()
 	{
-	string miss = String.Empty;
-	string healthMiss = String.Empty;
-	miss = "Books :" + numHits.ToString();
-	healthMiss = "Owies " + healthHits.ToString();
-	hitCount.text = miss;
-	health.text = healthMiss;
+	hitCount.text = "Books :" + numHits.ToString();
+	health.text = "Owies " + healthHits.ToString();
 		
 	}
     /// <summary>
     /// A book that triggers the win waits one second before the scene loads, and further books
     /// picked up in that second still count.
     /// </summary>
-    public 	System.Collections.IEnumerator OnTriggerEnter2D (Collider2D col) {
+    public 	IEnumerator OnTriggerEnter2D (Collider2D col) {
 		if( col.gameObject.CompareTag("book"))
 		{
 		numHits++;
