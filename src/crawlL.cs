@@ -14,7 +14,7 @@ public class crawlL : MonoBehaviour {
 	/// Each pass waits one second, moves, then bumps the counter, so heights alternate every
 	/// second.
 	/// </summary>
-	public 	System.Collections.IEnumerator crawlWait() 
+	public 	IEnumerator crawlWait() 
 	{
 				yield return new WaitForSeconds(1);
 				crawl();

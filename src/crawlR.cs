@@ -10,7 +10,7 @@ public class crawlR : MonoBehaviour {
 		StartCoroutine(crawlWait());
 	}
 	void Update(){}
-	public 	System.Collections.IEnumerator crawlWait() 
+	public 	IEnumerator crawlWait() 
 	{
 				yield return new WaitForSeconds(1);
 				crawl();

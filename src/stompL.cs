@@ -10,7 +10,7 @@ public class stompL : MonoBehaviour {
 		StartCoroutine(stompWait());
 	}
 	void Update(){}
-	public 	System.Collections.IEnumerator stompWait()
+	public 	IEnumerator stompWait()
 	{
 		// Picks a whole x from 1 to 7 before every wait, so each stomp lands at a new column.
 		var count = UnityEngine.Random.Range(1, 8);

@@ -12,7 +12,7 @@ public class stompR : MonoBehaviour {
 		StartCoroutine(stompWait());
 	}
 	void Update(){}
-    public 	System.Collections.IEnumerator stompWait() 
+    public 	IEnumerator stompWait() 
 	{
 				// Stomps every five seconds at a fixed x, slower than stompL.
 				yield return new WaitForSeconds(5);
