@@ -11,11 +11,10 @@ public class mouseFollow : MonoBehaviour {
 	}
 	
 	void Update () {
-	float screenW = Screen.width/2;
 	// At 120 screen pixels per world unit, a mouse at x 600 puts the object at x 5.
-	var tiltAroundZ = Input.mousePosition.x /120;
+	var worldX = Input.mousePosition.x /120;
 	Vector3 pos = transform.position;
-	pos.x = tiltAroundZ;
+	pos.x = worldX;
 	transform.position = pos;
 	}
 }
