@@ -12,8 +12,6 @@ public class fallingObjects : MonoBehaviour {
 		// Starts small so the object appears to grow as it approaches.
 		Vector3 scale = transform.localScale;
 		scale.x = 0.1f;
-		transform.localScale = scale;
-		scale = transform.localScale;
 		scale.y = 0.1f;
 		transform.localScale = scale;
 	}
@@ -26,14 +24,12 @@ public class fallingObjects : MonoBehaviour {
 		Vector3 scale = transform.localScale;
 		// Growth scales with speed: at speed 10, each axis gains 0.3 per second.
 		scale.x += speed*(.03f)*Time.deltaTime;
-		transform.localScale = scale;
-		scale = transform.localScale;
 		scale.y += speed*(.03f)*Time.deltaTime;
 		transform.localScale = scale;
-		var num = UnityEngine.Random.Range(0, 10);
+		var driftPercent = UnityEngine.Random.Range(0, 10);
 		pos = transform.position;
 		// Drifts left at random, by up to 9 percent of the fall speed.
-		pos.x = transform.position.x - speed*(num/100f)*Time.deltaTime;
+		pos.x = transform.position.x - speed*(driftPercent/100f)*Time.deltaTime;
 		transform.position = pos;
 	} 
 }
