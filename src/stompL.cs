@@ -13,9 +13,9 @@ public class stompL : MonoBehaviour {
 	public 	IEnumerator stompWait()
 	{
 		// Picks a whole x from 1 to 7 before every wait, so each stomp lands at a new column.
-		var count = UnityEngine.Random.Range(1, 8);
+		var column = UnityEngine.Random.Range(1, 8);
 		Vector3 pos = transform.position;
-		pos.x = count;
+		pos.x = column;
 		transform.position = pos;
 		yield return new WaitForSeconds(2);
 		stomp();
