@@ -33,8 +33,8 @@ public class timerScript : MonoBehaviour {
 			DoCountDown();
 	}
     public void OnGUI () {
-		int w = 100;
-		int h = 50;
+		int x = 100;
+		int y = 50;
 		int width = 64;
 		int height = 64;
 		int halfWidth = (int)(width*.5f);
@@ -42,10 +42,10 @@ public class timerScript : MonoBehaviour {
 		// Below half remaining, the left half is rotated and then hidden under the blocker to draw
 		// the shrinking sweep.
 		var halfway = percent < 50;
-		Rect r = new Rect(w, h, width, height);
+		Rect r = new Rect(x, y, width, height);
 		// Maps percent to degrees: 25 percent remaining gives a 90 degree rotation.
 		float rotation = (percent/100) * 360;
-		Vector2 pivot = new Vector2( w + halfWidth, h + halfHeight );
+		Vector2 pivot = new Vector2( x + halfWidth, y + halfHeight );
 		Matrix4x4 matrixBackup = GUI.matrix;
 		GUI.DrawTexture(r, back);
 			if (halfway){
