@@ -24,7 +24,7 @@ public class TitleScript : MonoBehaviour {
 	void OnGUI()
 	{
 		GUI.skin = customSkin;
-		if (GUI.Button(new Rect(600, 500, 100,50), "Instructions")) {
+		if (GUI.Button(new Rect(600, 500, buttonW, buttonH), "Instructions")) {
 			Application.LoadLevel("Instructions");
 		}
 		if (GUI.Button(new Rect(300, 500, buttonW, buttonH), "Play Game!")) {

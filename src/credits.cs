@@ -19,7 +19,7 @@ public class credits : MonoBehaviour {
 	{
 		GUI.skin = customSkin;
 		// Offset right by one button width from centre rather than centred on it.
-		if (GUI.Button(new Rect(halfScreenW - halfButtonW + buttonW, 460, 100, 50), "Return to Title!!")) {
+		if (GUI.Button(new Rect(halfScreenW - halfButtonW + buttonW, 460, buttonW, buttonH), "Return to Title!!")) {
 			Application.LoadLevel("title");
 		}
 	}

@@ -22,7 +22,7 @@ public class endScript : MonoBehaviour {
 			Application.LoadLevel("credits");
 		}
 		// Replay goes straight to the game scene, skipping the title.
-		if (GUI.Button(new Rect(halfScreenW - halfButtonW + buttonW, 460, 100, 50), "Play Again!!")) {
+		if (GUI.Button(new Rect(halfScreenW - halfButtonW + buttonW, 460, buttonW, buttonH), "Play Again!!")) {
 			Application.LoadLevel("game");
 		}
 	}
