@@ -12,7 +12,7 @@ public class TitleScript : MonoBehaviour {
 	
 	void Start()
 	{
-		// The cast fails if no timerScript sits on this same object.
+		// timer is null, and the next line throws, if no timerScript sits on this same object.
 		timer = (timerScript) gameObject.GetComponent(typeof(timerScript));
 		// Sets an absolute end time 30 seconds from now, replacing the 30 that Awake stored.
 		timer.startTime = Time.time + 30;
